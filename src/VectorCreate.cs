@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public partial class VectorCreate : MonoBehaviour
+{
+
+    public VectorCreate()
+    {
+        thr = 50.0f;
+    }
+
+    void Start()
+    {
+        mRig = GetComponent<Rigidbody2D>();
+    }
+
+    void Update()
+    {
+        // Launching only works while paused; force is queued now and acts once time resumes.
+        if (Time.timeScale == 0)
+        {
+            mPos = mRig.transform.position;
+
+            mousePos = Camera.main.ScreenToWorldPoint(new Vector2(Input.mousePosition.x, Input.mousePosition.y));
+
+            if (Input.GetMouseButtonUp(0))
+            {
+                if (drag)
+                {
+                    // Force grows with drag length: a 2 unit drag gives 100 units of force.
+                    mRig.AddForce((mousePos - mPos) * thr);
+                    drag = false;
+                }
+            }
+        }
+    }
+
+    void OnMouseDown()
+    {
+        drag = true;
+    }
+
+
+}
