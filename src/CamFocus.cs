@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class CamFocus : MonoBehaviour
 {
+    public float offset;
+    public bool following;
 
     /// <summary>
     /// Pick radius is 0.05 world units here, and Start adds 10 to it, so clicks within 10.05 units

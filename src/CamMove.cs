@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class CamMove : MonoBehaviour
 {
+    public float speed, maxspeed;
+    public Rigidbody2D rig;
 
     public CamMove()
     {

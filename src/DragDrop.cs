@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class DragDrop : MonoBehaviour
 {
+    public float offset, moveSpeed;
+    public bool following;
     public DragDrop()
     {
         // Start adds 10, giving a right-click pick radius of 10.05 world units.

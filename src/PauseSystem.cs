@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class PauseSystem : MonoBehaviour
 {
+    public bool isPause;
 
 
     void Update()

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Spawn : MonoBehaviour {
+	public GameObject obj1, obj2;
 
 
 	void Start () {

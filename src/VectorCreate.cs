@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class VectorCreate : MonoBehaviour
 {
+    public float thr;
+    public Rigidbody2D mRig;
+    public Vector2 mPos, mousePos;
+    public bool drag;
 
     public VectorCreate()
     {
