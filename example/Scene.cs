@@ -45,9 +45,10 @@ public static class Scene
     public static void Play(string line)
     {
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries).ToList();
+        var mouse = Input.mousePosition;
         if (words.Count > 1 && float.TryParse(words[0], out var x) && float.TryParse(words[1], out var y))
         {
-            Input.mousePosition = new Vector3(x, y, 0);
+            mouse = new Vector3(x, y, 0);
             words.RemoveRange(0, 2);
         }
         var unknown = words.Find(w => !Enum.GetNames<KeyCode>().Contains(w, StringComparer.OrdinalIgnoreCase));
@@ -56,6 +57,7 @@ public static class Scene
             Console.WriteLine($"no key is named {unknown}");
             return;
         }
+        Input.mousePosition = mouse;
         Input.Hold(words.Select(w => Enum.Parse<KeyCode>(w, true)));
         GameObject.Frame();
         Console.WriteLine($"timeScale {Time.timeScale}, background {Camera.main.backgroundColor.r}");
