@@ -18,7 +18,6 @@ public static class Scene
         GameObject.all.Clear();
         Time.timeScale = 1;
         Input.Hold();
-        Input.Hold();
         var camera = new GameObject("Main Camera");
         camera.transform.position = new Vector3(0, 0, -10);
         Camera.main = camera.AddComponent<Camera>();

@@ -36,6 +36,10 @@ public partial class VectorCreate : MonoBehaviour
                 }
             }
         }
+        else if (Input.GetMouseButtonUp(0))
+        {
+            drag = false;
+        }
     }
 
     void OnMouseDown()

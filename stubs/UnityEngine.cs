@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, which these machines lack: only what the scripts and the example call.
+// A plain stand-in for the Unity engine, which these machines lack.
 using System;
 using System.Collections.Generic;
 using System.Linq;

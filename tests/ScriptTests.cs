@@ -60,7 +60,7 @@ public class ScriptTests
     [Fact]
     public void VectorCreate()
     {
-        Play("400 300 Mouse0", "520 300", "Space", "400 300 Mouse0", "520 300", "", "Space");
+        Play("400 300 Mouse0", "520 300", "Space", "Mouse0", "", "400 300 Mouse0", "520 300", "", "Space");
         Assert.Equal(new Vector3(0, 0, 0), GameObject.all[1].transform.position);
         Play("");
         Assert.Equal(0.04f, GameObject.all[1].transform.position.x, 4);
