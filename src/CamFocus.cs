@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CamFocus : MonoBehaviour
+public class CamFocus : MonoBehaviour
 {
     public float offset;
     public bool following;

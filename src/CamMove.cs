@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CamMove : MonoBehaviour
+public class CamMove : MonoBehaviour
 {
     public float speed, maxspeed;
     public Rigidbody2D rig;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class DragDrop : MonoBehaviour
+public class DragDrop : MonoBehaviour
 {
     public float offset, moveSpeed;
     public bool following;

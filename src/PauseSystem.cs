@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PauseSystem : MonoBehaviour
+public class PauseSystem : MonoBehaviour
 {
     public bool isPause;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Spawn : MonoBehaviour {
+public class Spawn : MonoBehaviour {
 	public GameObject obj1, obj2;
 
 

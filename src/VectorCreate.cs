@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class VectorCreate : MonoBehaviour
+public class VectorCreate : MonoBehaviour
 {
     public float thr;
     public Rigidbody2D mRig;
